@@ -1,0 +1,78 @@
+using UnityEngine;
+
+/// <summary>
+/// On a section button tap, moves navigationRoot along z to the tapped point, so it follows the
+/// chosen button.
+/// </summary>
+public class NavBar : MonoBehaviour {
+	
+	public float pokeForce;
+	public Transform transform;
+	
+	Ray ray;
+	RaycastHit hit;
+	
+	/// <summary>
+	/// Must be assigned in the inspector, or any section button tap throws.
+	/// </summary>
+	public GameObject navigationRoot = null;
+	
+	// Use this for initialization
+	void Start () {
+	
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		if (Input.GetMouseButtonDown(0)){
+			ray = Camera.main.ScreenPointToRay (Input.mousePosition);
+
+			if (Physics.Raycast (ray, out hit)) 
+			{
+				if(hit.transform.name == "IndustryBtn")
+				{   
+					// Uses the world z of the hit point, not the button's own position. The x and
+					// y of navigationRoot stay as they were.
+					float TheX = hit.point.z;
+					Vector3 newPosition = navigationRoot.transform.position;
+					newPosition.z = TheX;
+					navigationRoot.transform.position = newPosition; 
+				}
+
+				if(hit.transform.name == "WelcomeBtn")
+				{
+					float TheX = hit.point.z;
+					Vector3 newPosition = navigationRoot.transform.position;
+					newPosition.z = TheX;
+					navigationRoot.transform.position = newPosition; 
+				}
+
+				if(hit.transform.name == "CustomersBtn") 
+				{
+					float TheX = hit.point.z;
+					Vector3 newPosition = navigationRoot.transform.position;
+					newPosition.z = TheX;
+					navigationRoot.transform.position = newPosition; 
+				}
+
+				if(hit.transform.name == "HelpBtn")
+				{
+					float TheX = hit.point.z;
+					Vector3 newPosition = navigationRoot.transform.position;
+					newPosition.z = TheX;
+					navigationRoot.transform.position = newPosition; 
+				}
+
+				if(hit.transform.name == "VideosBtn")
+				{
+					float TheX = hit.point.z;
+					Vector3 newPosition = navigationRoot.transform.position;
+					newPosition.z = TheX;
+					navigationRoot.transform.position = newPosition; 
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,65 @@
+using UnityEngine;
+
+public class Reset : MonoBehaviour {
+
+
+	public Renderer cubeRenderer;
+	public int buttonWidth = 200;
+	public int buttonHeight = 50;
+	public int spacing = 9;
+	public Font font = null;
+	public int fontSize = 20;
+	
+	
+	public GUISkin menuSkin;
+	public Texture btnTexture;
+	
+	// Use this for initialization
+	void Start () {
+		
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		
+	}
+	
+	
+	void OnGUI()
+	{
+		GUI.skin.label.font = GUI.skin.button.font = GUI.skin.box.font = font;
+		
+		GUI.skin.label.fontSize = GUI.skin.box.fontSize = GUI.skin.button.fontSize = fontSize;
+		
+		// x is width/20 - 25. y is height/0.85 - 250, about 1020.6 at 1080 high.
+		GUILayout.BeginArea (new Rect (Screen.width / 20 - buttonWidth / 8, 
+		                               (float)Screen.height / 0.85f - 250, 
+		                               buttonWidth, 
+		                               400));
+		
+
+		
+		// With no texture assigned, the reset button is never drawn and the error repeats every
+		// GUI pass.
+		if (!btnTexture)
+		{
+			Debug.LogError("Please assign a texture on the inspector");
+			return;
+			
+		}
+		
+		
+		if (GUI.Button (new Rect(0, 0, 50, 50), btnTexture))
+		{
+			// Reloads the scene named "4", the same one the Back and Continue taps load.
+			Application.LoadLevel ("4");
+			
+		}
+		
+		GUILayout.EndArea ();
+
+		
+	}
+}
