@@ -26,8 +26,6 @@ namespace UnityEngine {
 
 		public Transform transform { get; private set; }
 
-		public bool activeSelf { get { return active; } }
-
 		public bool activeInHierarchy {
 			get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}

@@ -120,8 +120,9 @@ namespace UnityEngine {
 				GUILayout.areas.Clear();
 				Send(script, "OnGUI");
 			}
+			Camera camera = Camera.main;
 			foreach (Renderer renderer in objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<Renderer>()).Where(r => r).ToList()) {
-				Vector3 seen = Camera.main.WorldToScreenPoint(renderer.transform.position);
+				Vector3 seen = camera.WorldToScreenPoint(renderer.transform.position);
 				bool visible = seen.z > 0 && seen.x >= 0 && seen.x <= Screen.width && seen.y >= 0 && seen.y <= Screen.height;
 				if (visible == renderer.isVisible)
 					continue;
