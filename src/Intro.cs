@@ -20,18 +20,19 @@ public class Intro : MonoBehaviour {
 			if (Physics.Raycast (ray, out hit)) 
 			{
 				// All four clips start on the same tap of Logo. Each must exist in this object's
-				// Animation component.
+				// Animation component. Play stops the clips already playing; Blend, at full weight at
+				// once, adds the other three beside the first.
 				if(hit.transform.name == "Logo")
 					animation.Play("WaterIntro");
 
 				if(hit.transform.name == "Logo")
-					animation.Play("OilRigIntro");
+					animation.Blend("OilRigIntro", 1f, 0f);
 
 				if(hit.transform.name == "Logo")
-					animation.Play("SphereOff");
+					animation.Blend("SphereOff", 1f, 0f);
 
 				if(hit.transform.name == "Logo")
-					animation.Play("TextOff2");
+					animation.Blend("TextOff2", 1f, 0f);
 
 			}
 		}

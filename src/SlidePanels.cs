@@ -23,15 +23,16 @@ public class SlidePanels : MonoBehaviour {
 			{
 				
 				// Each section button plays its own Slide clip plus the SlideBack clips of the
-				// other four. All ten clips must exist on this object's Animation.
+				// other four. All ten clips must exist on this object's Animation. Play stops the
+				// clips of the last tap; Blend, at full weight at once, adds the other four beside it.
 				if(hit.transform.name == "WelcomeBtn") 
 				{
 
 					animation.Play("IndustrySlideBack");
-					animation.Play("WelcomeSlide");
-					animation.Play("CustomersSlideBack");
-					animation.Play("VideosSlideBack");
-					animation.Play("HelpSlideBack");
+					animation.Blend("WelcomeSlide", 1f, 0f);
+					animation.Blend("CustomersSlideBack", 1f, 0f);
+					animation.Blend("VideosSlideBack", 1f, 0f);
+					animation.Blend("HelpSlideBack", 1f, 0f);
 
 				}
 					
@@ -39,10 +40,10 @@ public class SlidePanels : MonoBehaviour {
 				{
 					
 					animation.Play("IndustrySlide");
-					animation.Play("WelcomeSlideBack");
-					animation.Play("CustomersSlideBack");
-					animation.Play("VideosSlideBack");
-					animation.Play("HelpSlideBack");
+					animation.Blend("WelcomeSlideBack", 1f, 0f);
+					animation.Blend("CustomersSlideBack", 1f, 0f);
+					animation.Blend("VideosSlideBack", 1f, 0f);
+					animation.Blend("HelpSlideBack", 1f, 0f);
 
 				}
 				
@@ -50,10 +51,10 @@ public class SlidePanels : MonoBehaviour {
 				{
 					
 					animation.Play("CustomersSlide");
-					animation.Play("WelcomeSlideBack");
-					animation.Play("IndustrySlideBack");
-					animation.Play("VideosSlideBack");
-					animation.Play("HelpSlideBack");
+					animation.Blend("WelcomeSlideBack", 1f, 0f);
+					animation.Blend("IndustrySlideBack", 1f, 0f);
+					animation.Blend("VideosSlideBack", 1f, 0f);
+					animation.Blend("HelpSlideBack", 1f, 0f);
 
 				}
 				
@@ -61,10 +62,10 @@ public class SlidePanels : MonoBehaviour {
 				{
 					
 					animation.Play("VideosSlide");
-					animation.Play("WelcomeSlideBack");
-					animation.Play("IndustrySlideBack");
-					animation.Play("CustomersSlideBack");
-					animation.Play("HelpSlideBack");
+					animation.Blend("WelcomeSlideBack", 1f, 0f);
+					animation.Blend("IndustrySlideBack", 1f, 0f);
+					animation.Blend("CustomersSlideBack", 1f, 0f);
+					animation.Blend("HelpSlideBack", 1f, 0f);
 
 				}
 				
@@ -72,10 +73,10 @@ public class SlidePanels : MonoBehaviour {
 				{
 					
 					animation.Play("HelpSlide");
-					animation.Play("WelcomeSlideBack");
-					animation.Play("IndustrySlideBack");
-					animation.Play("CustomersSlideBack");
-					animation.Play("VideosSlideBack");
+					animation.Blend("WelcomeSlideBack", 1f, 0f);
+					animation.Blend("IndustrySlideBack", 1f, 0f);
+					animation.Blend("CustomersSlideBack", 1f, 0f);
+					animation.Blend("VideosSlideBack", 1f, 0f);
 
 				}
 

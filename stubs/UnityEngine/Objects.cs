@@ -92,12 +92,28 @@ namespace UnityEngine {
 	}
 
 	/// <summary>
-	/// The clips are art and are not here: any clip plays, and says so.
+	/// The clips are art and are not here: any clip plays, and says so. All are on one layer, and
+	/// have no length: a clip plays until Play starts another, which stops it and says so.
 	/// </summary>
 	public class Animation : Component {
+		readonly List<string> playing = new List<string>();
+
 		public bool Play (string animation) {
-			Console.WriteLine("Play " + animation);
+			foreach (string other in playing.FindAll(c => c != animation)) {
+				Console.WriteLine("Stop " + other);
+				playing.Remove(other);
+			}
+			Blend(animation, 1, 0);
 			return true;
+		}
+
+		/// <summary>
+		/// Plays the clip beside the others; weights and fades are not modelled.
+		/// </summary>
+		public void Blend (string animation, float targetWeight, float fadeLength) {
+			Console.WriteLine("Play " + animation);
+			if (!playing.Contains(animation))
+				playing.Add(animation);
 		}
 	}
 
