@@ -46,6 +46,7 @@ public class Reset : MonoBehaviour {
 		if (!btnTexture)
 		{
 			Debug.LogError("Please assign a texture on the inspector");
+			GUILayout.EndArea();
 			return;
 			
 		}
