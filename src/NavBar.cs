@@ -35,41 +35,36 @@ public class NavBar : MonoBehaviour {
 				{   
 					// Uses the world z of the hit point, not the button's own position. The x and
 					// y of navigationRoot stay as they were.
-					float TheX = hit.point.z;
 					Vector3 newPosition = navigationRoot.transform.position;
-					newPosition.z = TheX;
+					newPosition.z = hit.point.z;
 					navigationRoot.transform.position = newPosition; 
 				}
 
 				if(hit.transform.name == "WelcomeBtn")
 				{
-					float TheX = hit.point.z;
 					Vector3 newPosition = navigationRoot.transform.position;
-					newPosition.z = TheX;
+					newPosition.z = hit.point.z;
 					navigationRoot.transform.position = newPosition; 
 				}
 
 				if(hit.transform.name == "CustomersBtn") 
 				{
-					float TheX = hit.point.z;
 					Vector3 newPosition = navigationRoot.transform.position;
-					newPosition.z = TheX;
+					newPosition.z = hit.point.z;
 					navigationRoot.transform.position = newPosition; 
 				}
 
 				if(hit.transform.name == "HelpBtn")
 				{
-					float TheX = hit.point.z;
 					Vector3 newPosition = navigationRoot.transform.position;
-					newPosition.z = TheX;
+					newPosition.z = hit.point.z;
 					navigationRoot.transform.position = newPosition; 
 				}
 
 				if(hit.transform.name == "VideosBtn")
 				{
-					float TheX = hit.point.z;
 					Vector3 newPosition = navigationRoot.transform.position;
-					newPosition.z = TheX;
+					newPosition.z = hit.point.z;
 					navigationRoot.transform.position = newPosition; 
 				}
 			}
