@@ -35,10 +35,9 @@ public class PinchZoom : MonoBehaviour
 		//check if two fingers touch the screen and are moved
 		if(Input.touchCount == 2 && (Input.GetTouch(0).phase == TouchPhase.Moved || Input.GetTouch(1).phase == TouchPhase.Moved))
 		{	
-			float distance = 0F; 
 			// Spreading the fingers lowers y. For example, going from 200px to 300px apart gives
 			// 0.01 * (200 - 300) = -1.
-			distance = Vector2.Distance(Input.GetTouch(0).position, Input.GetTouch(1).position);
+			float distance = Vector2.Distance(Input.GetTouch(0).position, Input.GetTouch(1).position);
 
 			//move the camera along the y axis by the change in distance between fingers * zoom speed
 			transform.position = new Vector3(transform.position.x, transform.position.y + ((previousDistance - distance) * zoomSpeed), transform.position.z);		
