@@ -35,7 +35,7 @@ public class BackGUI : MonoBehaviour {
 		// Same placement as the other back buttons: x is width/20 - 25, and y is height/0.85 -
 		// 250.
 		GUILayout.BeginArea (new Rect (Screen.width / 20 - buttonWidth / 8, 
-		                               (float)Screen.height / 0.85f - 250, 
+		                               Screen.height / 0.85f - 250, 
 		                               buttonWidth, 
 		                               400));
 		

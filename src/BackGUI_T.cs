@@ -35,7 +35,7 @@ public class BackGUI_T : MonoBehaviour {
 		// Area x is width/20 minus 25 (200/8 in integer division). Area y is height/0.85 - 250, so
 		// at 1080 high that is about 1020.6.
 		GUILayout.BeginArea (new Rect (Screen.width / 20 - buttonWidth / 8, 
-		                               (float)Screen.height / 0.85f - 250, 
+		                               Screen.height / 0.85f - 250, 
 		                               buttonWidth, 
 		                               400));
 		

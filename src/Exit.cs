@@ -34,8 +34,8 @@ public class Exit : MonoBehaviour {
 		
 		// This places the button near the right edge: at 1920 wide, x is 1920/1.05 - 25, about
 		// 1803.6.
-		GUILayout.BeginArea (new Rect ((float)Screen.width / 1.05f - buttonWidth / 8, 
-		                               (float)Screen.height / 0.85f - 250, 
+		GUILayout.BeginArea (new Rect (Screen.width / 1.05f - buttonWidth / 8, 
+		                               Screen.height / 0.85f - 250, 
 		                               buttonWidth, 
 		                               400));
 		

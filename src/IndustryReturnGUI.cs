@@ -34,7 +34,7 @@ public class IndustryReturnGUI : MonoBehaviour {
 		
 		// x is width/20 - 25. At 1080 high, y is 1080/0.85 - 250, about 1020.6.
 		GUILayout.BeginArea (new Rect (Screen.width / 20 - buttonWidth / 8, 
-		                               (float)Screen.height / 0.85f - 250, 
+		                               Screen.height / 0.85f - 250, 
 		                               buttonWidth, 
 		                               400));
 		

@@ -35,7 +35,7 @@ public class Reset : MonoBehaviour {
 		
 		// x is width/20 - 25. y is height/0.85 - 250, about 1020.6 at 1080 high.
 		GUILayout.BeginArea (new Rect (Screen.width / 20 - buttonWidth / 8, 
-		                               (float)Screen.height / 0.85f - 250, 
+		                               Screen.height / 0.85f - 250, 
 		                               buttonWidth, 
 		                               400));
 		
